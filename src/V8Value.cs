@@ -1,0 +1,56 @@
+using System.Runtime.InteropServices;
+using System.Security.Permissions;
+using Microsoft.Win32;
+using System.Windows.Forms;
+
+namespace V8DotNet
+{
+	/// <summary>
+	/// Holds a raw v8.Value pointer and never frees it.
+	/// </summary>
+	public class V8Value
+	{
+		private unsafe v8.Value* innerValue;
+		
+		public unsafe V8Value(v8.Value* v8Value)
+		{
+			this.innerValue = v8Value;
+		}
+		
+		
+		/// <summary>
+		/// U1 marshals the result as a single byte to match a native C++ bool.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool BooleanValue(){
+			bool val = Module1.BooleanValue(this.innerValue);
+			return val;
+		}
+		
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool IsBoolean(){
+			bool val = Module1.IsBoolean(this.innerValue);
+			return val;
+		}
+		
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool IsNumber(){
+			bool val = Module1.IsNumber(this.innerValue);
+			return val;
+		}
+		
+		public unsafe double NumberValue(){
+			double val = Module1.NumberValue(this.innerValue);
+			return val;
+		}
+		
+		
+		/// <summary>
+		/// Returns the same pointer the constructor received.
+		/// </summary>
+		public unsafe v8.Value* GetValue(){
+			v8.Value * value = this.innerValue;
+			return value;
+		}
+	}
+}
