@@ -13,6 +13,11 @@ namespace V8DotNet
 		private Dictionary<string,IV8GlobalAccessor> globalAccessors;
 		private bool disposed;
 
+		public unsafe Shell(){
+			this.nativeShell = (V8DotNet.Native.V8Shell*)Marshal.AllocHGlobal(sizeof(V8DotNet.Native.V8Shell));
+			this.globalAccessors = new Dictionary<string,IV8GlobalAccessor>();
+		}
+
 		/// <summary>
 		/// Function that handles managed disposal.
 		/// </summary>

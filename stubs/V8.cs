@@ -1,5 +1,4 @@
-// Stand-in for the part of the V8 JavaScript engine that the library calls: V8 itself can't be
-// linked here the way a mixed-mode assembly links it. It does V8's own conversions.
+// Stand-in for the part of the V8 engine that the library calls, doing V8's own conversions.
 using System.Runtime.InteropServices;
 
 namespace v8
@@ -12,17 +11,11 @@ namespace v8
 		internal bool isBoolean;
 		internal double number;
 
-		/// <summary>
-		/// Makes a boolean, as Boolean::New does.
-		/// </summary>
 		public Value(bool value){
 			this.isBoolean = true;
 			this.number = value ? 1 : 0;
 		}
 
-		/// <summary>
-		/// Makes a number, as Number::New does.
-		/// </summary>
 		public Value(double value){
 			this.isBoolean = false;
 			this.number = value;
