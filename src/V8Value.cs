@@ -23,25 +23,21 @@ namespace V8DotNet
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool BooleanValue(){
-			bool val = Module1.BooleanValue(this.innerValue);
-			return val;
+			return Module1.BooleanValue(this.innerValue);
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool IsBoolean(){
-			bool val = Module1.IsBoolean(this.innerValue);
-			return val;
+			return Module1.IsBoolean(this.innerValue);
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool IsNumber(){
-			bool val = Module1.IsNumber(this.innerValue);
-			return val;
+			return Module1.IsNumber(this.innerValue);
 		}
 		
 		public unsafe double NumberValue(){
-			double val = Module1.NumberValue(this.innerValue);
-			return val;
+			return Module1.NumberValue(this.innerValue);
 		}
 		
 		
@@ -49,8 +45,7 @@ namespace V8DotNet
 		/// Returns the same pointer the constructor received.
 		/// </summary>
 		public unsafe v8.Value* GetValue(){
-			v8.Value * value = this.innerValue;
-			return value;
+			return this.innerValue;
 		}
 	}
 }
