@@ -40,8 +40,7 @@ namespace V8DotNet
 
 		public unsafe string GetVersion(){
 			// Copies the native version string into a managed string.
-			string version = new string(Module1.version());
-			return version;
+			return new string(Module1.version());
 		}
 		
 		/// <summary>
